@@ -83,9 +83,8 @@ public class MoveAndScale : MonoBehaviour
         // z stays 1 so depth is unaffected by scrolling.
         this.transform.localScale = new Vector3(scaleX, scaleX, 1);
 
-        // Each band is 0.5 wide and enables exactly one variant, hiding the other sixteen. The
-        // comparisons are strict, so a scale exactly on a boundary such as 1.5 or 2 matches no
-        // branch, and the variants from the previous frame stay as they were.
+        // Each band is 0.5 wide and enables exactly one variant, hiding the other sixteen. A band
+        // takes its lower edge, so a scale exactly on a boundary such as 1.5 or 2 matches one branch.
         if (scaleX < 1.5)
         {            
             hippo1.SetActive(true);            
@@ -106,7 +105,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 1.5 && scaleX < 2f)
+        else if (scaleX >= 1.5 && scaleX < 2f)
         {
             hippo2.SetActive(true);
             hippo1.SetActive(false);            
@@ -126,7 +125,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 2f && scaleX < 2.5f)
+        else if (scaleX >= 2f && scaleX < 2.5f)
         {
             hippo3.SetActive(true);
             hippo2.SetActive(false);
@@ -146,7 +145,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 2.5f && scaleX < 3f)
+        else if (scaleX >= 2.5f && scaleX < 3f)
         {
             hippo4.SetActive(true);
             hippo2.SetActive(false);
@@ -166,7 +165,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 3f && scaleX < 3.5f)
+        else if (scaleX >= 3f && scaleX < 3.5f)
         {
             hippo5.SetActive(true);
             hippo2.SetActive(false);
@@ -186,7 +185,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 3.5f && scaleX < 4f)
+        else if (scaleX >= 3.5f && scaleX < 4f)
         {
             hippo6.SetActive(true);
             hippo2.SetActive(false);
@@ -206,7 +205,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 4f && scaleX < 4.5f)
+        else if (scaleX >= 4f && scaleX < 4.5f)
         {
             hippo7.SetActive(true);
             hippo2.SetActive(false);
@@ -226,7 +225,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 4.5f && scaleX < 5f)
+        else if (scaleX >= 4.5f && scaleX < 5f)
         {
             hippo8.SetActive(true);
             hippo2.SetActive(false);
@@ -246,7 +245,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 5f && scaleX < 5.5f)
+        else if (scaleX >= 5f && scaleX < 5.5f)
         {
             hippo9.SetActive(true);
             hippo2.SetActive(false);
@@ -266,7 +265,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 5.5f && scaleX < 6f)
+        else if (scaleX >= 5.5f && scaleX < 6f)
         {
             hippo10.SetActive(true);
             hippo2.SetActive(false);
@@ -286,7 +285,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 6f && scaleX < 6.5f)
+        else if (scaleX >= 6f && scaleX < 6.5f)
         {
             hippo11.SetActive(true);
             hippo2.SetActive(false);
@@ -306,7 +305,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 6.5f && scaleX < 7f)
+        else if (scaleX >= 6.5f && scaleX < 7f)
         {
             hippo12.SetActive(true);
             hippo2.SetActive(false);
@@ -326,7 +325,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 7f && scaleX < 7.5f)
+        else if (scaleX >= 7f && scaleX < 7.5f)
         {
             hippo13.SetActive(true);
             hippo2.SetActive(false);
@@ -346,7 +345,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 7.5f && scaleX < 8f)
+        else if (scaleX >= 7.5f && scaleX < 8f)
         {
             hippo14.SetActive(true);
             hippo2.SetActive(false);
@@ -366,7 +365,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 8f && scaleX < 8.5f)
+        else if (scaleX >= 8f && scaleX < 8.5f)
         {
             hippo15.SetActive(true);
             hippo2.SetActive(false);
@@ -386,7 +385,7 @@ public class MoveAndScale : MonoBehaviour
             hippo16.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 8.5f && scaleX < 9f)
+        else if (scaleX >= 8.5f && scaleX < 9f)
         {
             hippo16.SetActive(true);
             hippo2.SetActive(false);
@@ -406,7 +405,7 @@ public class MoveAndScale : MonoBehaviour
             hippo1.SetActive(false);
             hippo17.SetActive(false);
         }
-        else if (scaleX > 9f)
+        else if (scaleX >= 9f)
         {
             hippo17.SetActive(true);
             hippo2.SetActive(false);

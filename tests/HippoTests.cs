@@ -50,6 +50,8 @@ public class HippoTests
     {
         HippoScene scene = new HippoScene();
         Assert.EndsWith("showing hippo1", scene.Play("400 300 0"));
+        // Scroll -1 from scale 1 lands exactly on the edge 1.5, which belongs to hippo2's band.
+        Assert.EndsWith("scale (1.5, 1.5, 1) showing hippo2", scene.Play("400 300 -1"));
         string line = "";
         while (scene.hippos.transform.localScale.x < 9f)
         {
