@@ -69,8 +69,7 @@ public class HippoScene
             .Select(c => hippos.transform.GetChild(c).gameObject)
             .Where(child => child.activeSelf)
             .Select(child => child.name));
-        return "frame " + frame + ": position " + Describe(hippos.transform.position)
-            + " scale " + Describe(hippos.transform.localScale) + " showing " + showing;
+        return "frame " + frame + ": " + Describe(hippos) + " showing " + showing;
     }
 
     /// <summary>
@@ -81,8 +80,7 @@ public class HippoScene
         StringBuilder report = new StringBuilder();
         foreach (GameObject gameObject in Scene.objects.Where(o => o.transform.parent == null))
         {
-            report.AppendLine(gameObject.name + " position " + Describe(gameObject.transform.position)
-                + " scale " + Describe(gameObject.transform.localScale) + (gameObject.activeSelf ? " active" : " hidden"));
+            report.AppendLine(gameObject.name + " " + Describe(gameObject) + (gameObject.activeSelf ? " active" : " hidden"));
         }
         return report.ToString();
     }
@@ -92,9 +90,12 @@ public class HippoScene
         return float.Parse(word, CultureInfo.InvariantCulture);
     }
 
-    static string Describe(Vector3 v)
+    static string Describe(GameObject gameObject)
     {
-        return string.Format(CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###}, {2:0.###})", v.x, v.y, v.z);
+        Vector3 p = gameObject.transform.position;
+        Vector3 s = gameObject.transform.localScale;
+        return string.Format(CultureInfo.InvariantCulture, "position ({0:0.###}, {1:0.###}, {2:0.###}) scale ({3:0.###}, {4:0.###}, {5:0.###})",
+            p.x, p.y, p.z, s.x, s.y, s.z);
     }
 
     static void Main()
