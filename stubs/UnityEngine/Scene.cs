@@ -20,7 +20,7 @@ namespace UnityEngine
         {
             Time.deltaTime = deltaTime;
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (GameObject gameObject in objects.ToArray())
+            foreach (GameObject gameObject in objects)
             {
                 behaviours.AddRange(gameObject.components);
             }
