@@ -39,7 +39,9 @@ public class HippoScene
         }
 
         new GameObject("Spawner").AddComponent<InstantiateHippos>().hippoObject = new GameObject("Hippo");
-        shown = new GameObject("Shown").AddComponent<HippoIsShowing>();
+        GameObject shownObject = new GameObject("Shown");
+        shownObject.AddComponent<Renderer>();
+        shown = shownObject.AddComponent<HippoIsShowing>();
     }
 
     /// <summary>
@@ -73,14 +75,17 @@ public class HippoScene
     }
 
     /// <summary>
-    /// One line for each object that has no parent: its name, position, scale and whether it is active.
+    /// One line for each object that has no parent: its name, position, scale and whether it is shown,
+    /// that is active and, if it has a renderer, drawn.
     /// </summary>
     public string Report()
     {
         StringBuilder report = new StringBuilder();
         foreach (GameObject gameObject in Scene.objects.Where(o => o.transform.parent == null))
         {
-            report.AppendLine(gameObject.name + " " + Describe(gameObject) + (gameObject.activeSelf ? " active" : " hidden"));
+            Renderer renderer = gameObject.GetComponent<Renderer>();
+            bool showing = gameObject.activeSelf && (renderer == null || renderer.enabled);
+            report.AppendLine(gameObject.name + " " + Describe(gameObject) + (showing ? " shown" : " hidden"));
         }
         return report.ToString();
     }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Mirrors isCurrentHippo onto this object's active state once per frame.
+/// Mirrors isCurrentHippo onto this object's renderer once per frame. The object itself stays
+/// active, as a deactivated object gets no Update and could never show again.
 /// </summary>
 public class HippoIsShowing : MonoBehaviour
 {
@@ -19,11 +20,11 @@ public class HippoIsShowing : MonoBehaviour
     {
         if(isCurrentHippo == true)
         {
-            this.gameObject.SetActive(true);
+            GetComponent<Renderer>().enabled = true;
         }
         else if(isCurrentHippo == false)
         {
-            this.gameObject.SetActive(false);
+            GetComponent<Renderer>().enabled = false;
         }
     }
 }

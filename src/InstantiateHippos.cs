@@ -10,8 +10,9 @@ public class InstantiateHippos : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The copy goes at the world origin with no rotation.
-        Instantiate(hippoObject, Vector3.zero, Quaternion.identity);
+        // The copy goes at the world origin with no rotation. The field then holds the copy, so
+        // Update moves it and leaves the prefab as it is.
+        hippoObject = Instantiate(hippoObject, Vector3.zero, Quaternion.identity);
     }
     
     // Update is called once per frame

@@ -9,6 +9,8 @@ public class MoveAndScale : MonoBehaviour
 {
     private float scaleX;
     private float scaleY;
+    // The scale that the scroll wheel asks for; scaleX eases toward it over the frames.
+    private float targetScale;
 
     /// <summary>
     /// Scale change per unit of scroll input. The wheel reports small values, so 0.1 of scroll at
@@ -55,6 +57,7 @@ public class MoveAndScale : MonoBehaviour
         // Starts from the scale set in the scene, so the first frame does not jump.
         scaleX = this.transform.localScale.x;
         scaleY = this.transform.localScale.y;
+        targetScale = scaleX;
     }
 
     // Update is called once per frame
@@ -67,16 +70,16 @@ public class MoveAndScale : MonoBehaviour
 
         // The scroll value is subtracted, so scrolling up lowers the target and shrinks the
         // object.
-        scaleX -= Input.GetAxis("Mouse ScrollWheel") * scaleSpeed;
+        targetScale -= Input.GetAxis("Mouse ScrollWheel") * scaleSpeed;
 
         // The target is clamped before easing. Lerp then stays between the current scale and the
         // clamped target, so the result never leaves the range while the current scale is inside
         // it.
-        scaleX = Mathf.Clamp(scaleX, minScale, maxScale);
+        targetScale = Mathf.Clamp(targetScale, minScale, maxScale);
         // This eases toward the target instead of jumping to it. With damping 5 at 50 fps, t is
-        // 0.1, so a scale of 2 aiming at 3 becomes 2.1. The eased value replaces the target, so
-        // the target is rebuilt from the current scale every frame.
-        scaleX = Mathf.Lerp(transform.localScale.x, scaleX, Time.deltaTime * damping);   
+        // 0.1, so a scale of 2 aiming at 3 becomes 2.1. The target is kept, so the following
+        // frames go on easing toward it.
+        scaleX = Mathf.Lerp(transform.localScale.x, targetScale, Time.deltaTime * damping);   
         // Uniform scaling keeps the two axes equal. Stamped copies rely on scaleY matching scaleX.
         scaleY = scaleX;
 

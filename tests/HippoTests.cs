@@ -92,24 +92,24 @@ public class HippoTests
     }
 
     [Fact]
-    public void SpawnerMakesOneHippoAtTheStart()
+    public void SpawnerMakesOneHippoAtTheStartAndMovesItNotThePrefab()
     {
         HippoScene scene = new HippoScene();
         scene.Play("400 300 0");
         scene.Play("400 300 0");
-        AssertVector(0f, 0f, 0f, Assert.Single(Named("Hippo(Clone)")).transform.position);
-        AssertVector(10f, 10f, 10f, Assert.Single(Named("Hippo")).transform.position);
+        AssertVector(10f, 10f, 10f, Assert.Single(Named("Hippo(Clone)")).transform.position);
+        AssertVector(0f, 0f, 0f, Assert.Single(Named("Hippo")).transform.position);
     }
 
     [Fact]
-    public void ShownFollowsItsFlag()
+    public void ShownFollowsItsFlagAfterStartHidesIt()
     {
         HippoScene scene = new HippoScene();
         scene.Play("400 300 0 show");
-        Assert.False(scene.shown.gameObject.activeSelf);
+        Assert.Contains("Shown position (0, 0, 0) scale (1, 1, 1) hidden", scene.Report());
         scene.Play("400 300 0 show");
-        Assert.True(scene.shown.gameObject.activeSelf);
+        Assert.Contains("Shown position (0, 0, 0) scale (1, 1, 1) shown", scene.Report());
         scene.Play("400 300 0 hide");
-        Assert.False(scene.shown.gameObject.activeSelf);
+        Assert.Contains("Shown position (0, 0, 0) scale (1, 1, 1) hidden", scene.Report());
     }
 }

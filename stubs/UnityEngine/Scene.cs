@@ -1,6 +1,7 @@
 // A plain stand-in for the Unity engine, which can't run here: the scene, its objects and the
 // frame loop that calls the scripts, with only the members that the scripts, the start and the tests use.
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -14,15 +15,15 @@ namespace UnityEngine
 
         /// <summary>
         /// Runs one frame: each behaviour's Start once before its first Update, then Update on
-        /// every behaviour, hidden objects' too. Objects made during the frame join at the next.
+        /// every behaviour of an active object. Objects made during the frame join at the next.
         /// </summary>
         public static void RunFrame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-            foreach (GameObject gameObject in objects)
+            foreach (GameObject gameObject in objects.Where(o => o.activeSelf))
             {
-                behaviours.AddRange(gameObject.components);
+                behaviours.AddRange(gameObject.components.OfType<MonoBehaviour>());
             }
             foreach (MonoBehaviour behaviour in behaviours)
             {
@@ -53,7 +54,7 @@ namespace UnityEngine
         public string name;
         public readonly Transform transform;
         public bool activeSelf = true;
-        internal readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
+        internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
         {
@@ -67,12 +68,17 @@ namespace UnityEngine
             activeSelf = value;
         }
 
-        public T AddComponent<T>() where T : MonoBehaviour, new()
+        public T AddComponent<T>() where T : Component, new()
         {
             T component = new T();
             component.gameObject = this;
             components.Add(component);
             return component;
+        }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return components.OfType<T>().FirstOrDefault();
         }
     }
 
@@ -110,17 +116,37 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// The base of the scripts: their object, and copying objects into the scene.
+    /// A part of an object: its object, and the object's transform and other parts.
     /// </summary>
-    public class MonoBehaviour
+    public class Component
     {
         public GameObject gameObject { get; internal set; }
-        internal bool started;
 
         public Transform transform
         {
             get { return gameObject.transform; }
         }
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject.GetComponent<T>();
+        }
+    }
+
+    /// <summary>
+    /// Draws its object while enabled; the art is a blank placeholder.
+    /// </summary>
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+    }
+
+    /// <summary>
+    /// The base of the scripts: started and updated by the scene, and copying objects into it.
+    /// </summary>
+    public class MonoBehaviour : Component
+    {
+        internal bool started;
 
         // The copy has no parent, and keeps the original's active state and local scale.
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
