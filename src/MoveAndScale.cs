@@ -65,8 +65,8 @@ public class MoveAndScale : MonoBehaviour
     {     
         // Screen points have no depth. A z of 10 places the point 10 units in front of the camera,
         // which becomes the follow and stamp position.
-        Vector3 v3 = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
-        this.transform.position = v3;      
+        Vector3 mouseWorldPoint = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10f));
+        this.transform.position = mouseWorldPoint;      
 
         // The scroll value is subtracted, so scrolling up lowers the target and shrinks the
         // object.
@@ -444,7 +444,7 @@ public class MoveAndScale : MonoBehaviour
 
                     // The copy is created without a parent, so it stays where it was stamped after
                     // this object moves on.
-                    GameObject currentHippo = Instantiate(gameObject.transform.GetChild(c).gameObject, v3, Quaternion.identity);
+                    GameObject currentHippo = Instantiate(gameObject.transform.GetChild(c).gameObject, mouseWorldPoint, Quaternion.identity);
                     
                     // The child's own local scale is multiplied by the current scale. Without a
                     // parent, the copy would otherwise lose the size it appeared to have under
@@ -457,13 +457,13 @@ public class MoveAndScale : MonoBehaviour
         else if (Input.GetMouseButtonDown(1))
         {
             Debug.Log("mouse pressed");
-            for(int c2 = 0; c2 < gameObject.transform.childCount; c2++)
+            for(int c = 0; c < gameObject.transform.childCount; c++)
             {
-                if(gameObject.transform.GetChild(c2).gameObject.activeSelf == true)
+                if(gameObject.transform.GetChild(c).gameObject.activeSelf == true)
                 {
-                    Debug.Log(gameObject.transform.GetChild(c2).gameObject.name);
+                    Debug.Log(gameObject.transform.GetChild(c).gameObject.name);
 
-                    GameObject currentHippo = Instantiate(gameObject.transform.GetChild(c2).gameObject, v3, Quaternion.identity);
+                    GameObject currentHippo = Instantiate(gameObject.transform.GetChild(c).gameObject, mouseWorldPoint, Quaternion.identity);
                     
                     // The negative x scale mirrors the copy horizontally. Everything else matches
                     // the left-click stamp.
